@@ -14,6 +14,17 @@ namespace BrateVel
 		ServerUnavailable,
 		AlreadyActivated,
 		Failed,
-		Unknown
+		Unknown,
+
+		// the activation wizard's names for the same results
+		ActivationSuccess = Deactivated,
+		TrialSuccess = AlreadyDeactivated,
+		NoConnection = NoInternet,
+		BaseServerError = ServerUnavailable,
+		NoSerialNumberMatch = InvalidSerial,
+		ActivationLimitReached = AlreadyActivated,
+		HackOrResponseMissing = Failed,
+		MissingMethod = Failed,
+		BadAuthNumber = Failed
 	}
 }

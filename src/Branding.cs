@@ -90,6 +90,7 @@ namespace BrateVel
 		public static string ServerNotRespondingFormat = ResString( "Server is not responding.\r\nError code: {0}" );
 		public static string InvalidSerialMessage = ResString("Invalid serial number.");
 		public static string InvalidActivationCodeMessage = ResString("Invalid activation code.");
+		public static string WrongConfiguration = ResString("The activation code could not be checked.");
 		public static string ConfirmDeactivateMessage = ResString("Are you sure you want to deactivate ~~ on this computer?");
 
 		public static string NoInternetMessage = ResString("No Internet connection detected.");
@@ -121,6 +122,7 @@ namespace BrateVel
 		public static string SerialNumberKey = "serialnumber";
 		public static string LicenseKeyName = "LicenseKey";
 		public static string TrialName = "Trial";
+		public static string EndUserInfo = string.Empty;
 		
 		/// <summary>
 		/// frmDeactivate replaces {SerialNumber} and {AuthorizationNumber} in this page. It becomes

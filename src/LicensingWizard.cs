@@ -108,8 +108,10 @@ namespace BrateVel
                         break;
                 }
             }
-            // This also runs after Close has been requested during Load.
-            this.SetAppearance();
+            // This also runs after Close has been requested during Load; Mono disposes the form
+            // at once on Close, and then there is nothing left to dress.
+            if (!this.IsDisposed)
+                this.SetAppearance();
         }
 
         // splits the command line at spaces, keeping quoted arguments together
@@ -275,7 +277,7 @@ namespace BrateVel
                 // CDispose runs before the serial is read back from the dialog and used to build
                 // the license path.
                 _customBuffer.CDispose();
-                serialNumber = deactivateDlg.GetCurrentSerial();
+                serialNumber = deactivateDlg.GetSerialNumber();
                 ok = this.DeleteRegistryDTLicense(_customBuffer, serialNumber);
                 if (!ok)
                 {
@@ -475,7 +477,7 @@ namespace BrateVel
             {
                 // Removes the leading 9 chars, which is the length of "Licenses\", assuming the
                 // path begins with it; the containment check above does not guarantee that.
-                ok = licMachine.ClearLicense(path.Substring(9));
+                ok = licMachine.DeleteMatchingKeys(path.Substring(9));
             }
 
             return ok;

@@ -181,7 +181,7 @@ namespace BrateVel
 			InitializeForm();
 			
 			// Add any constructor code after InitializeForm call
-			Branding.SetLocalizedStrings(this);
+			Branding.ReplaceProductTokenInControls(this);
 		}
 
 		public frmActivationMain(ActivationService licensing, string productKey, int numberOfCopiesRemaining)
@@ -193,8 +193,8 @@ namespace BrateVel
 			InitializeForm();
 			
 			// Add any constructor code after InitializeForm call
-			Branding.SetLocalizedStrings(licensing.GetProductName(productKey));
-			Branding.SetLocalizedStrings(this);
+			Branding.SetProductName(licensing.GetProductName(productKey));
+			Branding.ReplaceProductTokenInControls(this);
 
 			textBoxPK.Text = productKey;
 			textBoxPK.ReadOnly = true;
@@ -1481,13 +1481,13 @@ namespace BrateVel
 			tabControl.Top = -24;
 			labelLogo.Top = 2;
 
-			textBoxActivationCode.Text = Branding.OneDash;
-			textBoxActivationCodeWebSite.Text = Branding.OneDash;
-			textBoxActivationCodeEmail.Text = Branding.OneDash;
+			textBoxActivationCode.Text = Branding.ActivationCodeText;
+			textBoxActivationCodeWebSite.Text = Branding.ActivationCodeText;
+			textBoxActivationCodeEmail.Text = Branding.ActivationCodeText;
 
-			textBoxAuthNumberEmailOriginal.Text = Branding.EmptyAuthNumber;
-			linkSupportEmail.Text = Branding.ActivationEmail;
-			linkWebActivation.Text = Branding.WebActivationUrl.Replace("https://", "");
+			textBoxAuthNumberEmailOriginal.Text = Branding.AuthenticationNumberText;
+			linkSupportEmail.Text = Branding.SupportEmail;
+			linkWebActivation.Text = Branding.ActivationPageUrl.Replace("https://", "");
 
 			if (numberOfCopiesRemaining <= 0)
 			{
@@ -1497,19 +1497,19 @@ namespace BrateVel
 				labelTrial.Enabled = false;
 				radioTry2.Enabled = false;
 				labelTrial2.Enabled = false;
-				radioTry.Text = Branding.NoSerialNumber;
-				labelTrialText.Text = Branding.RequiresPurchase;
+				radioTry.Text = Branding.TrialExpiredText;
+				labelTrialText.Text = Branding.TrialExpiryNotice;
 			}
 			else
 			{
-				radioTry.Text = String.Format((1 == numberOfCopiesRemaining) ? Branding.SerialNumberWithTrials0
-				                                                             : Branding.SerialNumberWithTrialsN, numberOfCopiesRemaining.ToString());
+				radioTry.Text = String.Format((1 == numberOfCopiesRemaining) ? Branding.TrialDayRemainingFormat
+				                                                             : Branding.TrialDaysRemainingFormat, numberOfCopiesRemaining.ToString());
 			}
 
 			dialogStepHistory = 0;
 
 			labelProductKey.Visible = true;
-			openTrialNowChecked = false;
+			openTrialNowChecked = radioTry.Checked;
 			ShowStep();
 		}
 
@@ -1637,7 +1637,7 @@ namespace BrateVel
 				case 3: // Phone activation
 					goNext = 1;
 					string phoneCode = textBoxActivationCode.Text.Trim();
-					if (phoneCode != null && phoneCode.Length != 0 && phoneCode != Branding.OneDash)
+					if (phoneCode != null && phoneCode.Length != 0 && phoneCode != Branding.ActivationCodeText)
 					{
 						StepHasChoice = true;
 						StepIsProductKeyValid = true;
@@ -1655,7 +1655,7 @@ namespace BrateVel
 				case 5: // Web site activation
 					goNext = 1;
 					string webCode = textBoxActivationCodeWebSite.Text.Trim();
-					if (webCode != null && webCode.Length != 0 && webCode != Branding.OneDash)
+					if (webCode != null && webCode.Length != 0 && webCode != Branding.ActivationCodeText)
 					{
 						StepHasChoice = true;
 						StepIsProductKeyValid = true;
@@ -1666,8 +1666,8 @@ namespace BrateVel
 					goNext = 1;
 					string emailCode = textBoxActivationCodeEmail.Text.Trim();
 					string emailAuth = textBoxAuthNumberEmailOriginal.Text.Trim();
-					if (emailCode != null && emailCode.Length != 0 && emailCode != Branding.OneDash &&
-						emailAuth != null && emailAuth.Length != 0 && emailAuth != Branding.EmptyAuthNumber)
+					if (emailCode != null && emailCode.Length != 0 && emailCode != Branding.ActivationCodeText &&
+						emailAuth != null && emailAuth.Length != 0 && emailAuth != Branding.AuthenticationNumberText)
 					{
 						StepHasChoice = true;
 						StepIsProductKeyValid = true;
@@ -1747,7 +1747,7 @@ namespace BrateVel
 		{
 			if (-1 == moClientFunctions.CheckAuthorization(productKey, "", ""))
 			{
-				MessageBox.Show(this, Branding.WrongSerialNumber, Branding.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(this, Branding.InvalidSerialManualMessage, Branding.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				dialogStepHistory = 1;
 			}
 			else if (radioOptPhone.Checked)
@@ -1767,18 +1767,18 @@ namespace BrateVel
 
 		private void linkSupportEmail_LinkClicked(Object sender, LinkLabelLinkClickedEventArgs ev)
 		{
-			string cmd = Branding.EmailToActivate + "?subject=Activate - ~~&body=%0D%0A%0D%0A";
+			string cmd = Branding.SupportMailtoLink + "?subject=Activate - ~~&body=%0D%0A%0D%0A";
 			if (productKey != null && productKey.Length > 0)
 				cmd += "Serial Number:%0D%0A    " + Uri.EscapeDataString(productKey) + "%0D%0A%0D%0A";
 			if (authNumber != null && authNumber.Length > 0)
 				cmd += "Authentication Number:%0D%0A    " + Uri.EscapeDataString(authNumber) + "%0D%0A%0D%0A";
-			Branding.AddFooter(ref cmd);
+			Branding.ApplyProductNameInPlace(ref cmd);
 			ShellExecute(IntPtr.Zero, "open", cmd, null, null, 1);
 		}
 
 		private void linkWeb_LinkClicked(Object sender, LinkLabelLinkClickedEventArgs ev)
 		{
-			ShellExecute(IntPtr.Zero, "open", Branding.WebActivationUrl, null, null, 1);
+			ShellExecute(IntPtr.Zero, "open", Branding.ActivationPageUrl, null, null, 1);
 		}
 
 		private void btnNext_Click(object sender, EventArgs ev)
@@ -1811,8 +1811,8 @@ namespace BrateVel
 					else if (-1 == returnCode)
 					{
 						MessageBox.Show(this,
-										Branding.WrongTwoKey,
-										Branding.MsgTitle,
+										Branding.InvalidActivationCodeMessage,
+										Branding.ProductTitle,
 										MessageBoxButtons.OK, MessageBoxIcon.Error);
 						whatsCheckedInStep = 1;
 						portReturnCode = 0;
@@ -1821,7 +1821,7 @@ namespace BrateVel
 					{
 						MessageBox.Show(this,
 										Branding.WrongConfiguration,
-										Branding.MsgTitle,
+										Branding.ProductTitle,
 										MessageBoxButtons.OK, MessageBoxIcon.Error);
 						whatsCheckedInStep = -1;
 						portReturnCode = 0;
@@ -1868,24 +1868,24 @@ namespace BrateVel
 						case ActivationResult.BaseServerError:
 							whatsCheckedInStep	= dialogStepHistory;
 							MessageBox.Show(this, 
-								String.Format(Branding.ServerErrorFormat, retSt.ToString("X")),
-								Branding.MsgTitle,
+								String.Format(Branding.ServerRetryFormat, retSt.ToString("X")),
+								Branding.ProductTitle,
 								MessageBoxButtons.OK, MessageBoxIcon.Error);
 							portReturnCode	= 0;
 							break;
 						case ActivationResult.NoSerialNumberMatch:
 							whatsCheckedInStep	= dialogStepHistory;
 							MessageBox.Show(this,
-								Branding.WrongTwoKey,
-								Branding.MsgTitle,
+								Branding.InvalidActivationCodeMessage,
+								Branding.ProductTitle,
 								MessageBoxButtons.OK, MessageBoxIcon.Error);
 							portReturnCode	= 0;
 							break;
 						default:
 							whatsCheckedInStep	= dialogStepHistory;
 							MessageBox.Show(this, 
-								String.Format(Branding.UnknownErrorFormat, retSt.ToString("X")),
-								Branding.MsgTitle,
+								String.Format(Branding.ActivationErrorFormat, retSt.ToString("X")),
+								Branding.ProductTitle,
 								MessageBoxButtons.OK, MessageBoxIcon.Error);
 							portReturnCode	= 0;
 							break;
@@ -1951,11 +1951,11 @@ namespace BrateVel
 				{ 
 					if (openTrialNowChecked) 
 					{
-						rk.SetValue(Branding.LaunchTrial, "1");
+						rk.SetValue(Branding.TrialName, "1");
 					}
 					else
 					{
-						rk.DeleteValue(Branding.LaunchTrial, false);
+						rk.DeleteValue(Branding.TrialName, false);
 					}
 				}
 			}
@@ -2011,12 +2011,12 @@ namespace BrateVel
 		#region Control Events
 		private void linkLabelSupportCenter_LinkClicked(Object sender, LinkLabelLinkClickedEventArgs linkClickedEventArgs)
 		{
-			ShellExecute(IntPtr.Zero, "open", Branding.TechSupport, null, null, 1);
+			ShellExecute(IntPtr.Zero, "open", Branding.WebFilesUrl, null, null, 1);
 		}
 
 		private void btnBuyOnline_Click(object sender, EventArgs ev)
 		{
-			ShellExecute(IntPtr.Zero, "open", Branding.BuyOnline, null, null, 1);
+			ShellExecute(IntPtr.Zero, "open", Branding.StudioEnterpriseUrl, null, null, 1);
 		}
 
 		private void tabControl_Click(object sender, EventArgs e)

@@ -38,7 +38,7 @@ namespace BrateVel
 
 			// The skin is applied after InitializeComponent, so it overrides the designer's
 			// settings.
-			Branding.SetSkin(this);
+			Branding.ReplaceProductTokenInControls(this);
 
             //
             // Additional enhanced visual look and feel parameters
@@ -171,7 +171,7 @@ namespace BrateVel
 		{
             // Opens the registration page with the shell's default handler; the return value is
             // ignored.
-            ShellExecute(IntPtr.Zero, "open", Branding.RegisterOnlinePage, null, null, 1/*SHOWNORMAL*/);
+            ShellExecute(IntPtr.Zero, "open", Branding.RegisterUrl, null, null, 1/*SHOWNORMAL*/);
 		}
         #endregion
 
