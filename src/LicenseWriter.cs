@@ -54,8 +54,12 @@ namespace BrateVel
 
 		private void EnumKeys()
 		{
+			// IntMatch scans the names in order; Windows lists them sorted, Mono's registry does not.
 			if (_topKey != null)
+			{
 				_keyNames = _topKey.GetSubKeyNames();	
+				Array.Sort(_keyNames, StringComparer.OrdinalIgnoreCase);
+			}
 		}
 
 		private void Init(RegistryKey top, int topVersion)
