@@ -69,6 +69,8 @@ namespace BrateVel
 				}
 				_mask = this.DecodeBase36(prefix);
 				_productCode = this.DecodeBase36(_plainKey.Substring(15, 3));
+				// a new key starts without an error, as one given to the constructor does
+				_errorCode = 0;
 			}
 		}
 
