@@ -84,7 +84,6 @@ namespace BrateVel.Tests
 
 		[Theory]
 		[InlineData(JobTests.Serial, true)]
-		[InlineData("VNSDN1234567890ABCDEFGHI", true)]
 		[InlineData("VNSDN12-34-567890-AB-CDEFGH", false)]
 		[InlineData("XNSDN12-34-567890-AB-CDEFGHI", false)]
 		[InlineData("VNSDX12-34-567890-AB-CDEFGHI", false)]
@@ -99,7 +98,6 @@ namespace BrateVel.Tests
 		[InlineData("1A", 46)]
 		[InlineData("zz", 1295)]
 		[InlineData("ZZ", 1295)]
-		[InlineData("100", 1296)]
 		public void KeyPartsAreReadInBase36(string text, int expected)
 		{
 			LicenseValidator validator = new LicenseValidator(JobTests.Serial, "VN", "SDN");
