@@ -54,6 +54,7 @@ namespace BrateVel.Tests
 			return Environment.ExitCode;
 		}
 
+		// creates the service's key as setup does, with the value where one is given
 		private static void SetServiceValue(string name, string value)
 		{
 			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(ServiceKey))

@@ -29,7 +29,13 @@ namespace BrateVel.Tests
 
 		public Ui On<T>(Action<T> act) where T : Form
 		{
-			_steps.Enqueue(f => f is T && f.BeginInvoke(act, f) != null);
+			_steps.Enqueue(f =>
+			{
+				if (!(f is T))
+					return false;
+				f.BeginInvoke(act, f);
+				return true;
+			});
 			return this;
 		}
 
