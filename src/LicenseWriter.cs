@@ -155,7 +155,7 @@ namespace BrateVel
 		{
 			string[] montage = ModifyKey(keyname);
 			int lBound, rBound;
-			if (IntMatch(montage, out lBound, out rBound))
+			if (IsLoaded && IntMatch(montage, out lBound, out rBound))
 			{
 				// The highest shift is tried first, so the newest matching version wins.
 				for (int v = _topVersion; v >= 0; v--)
@@ -180,7 +180,7 @@ namespace BrateVel
 			bool result = true;
 			string[] montage = ModifyKey(keyname);
 			int lBound, rBound;
-			if (IntMatch(montage, out lBound, out rBound))
+			if (IsLoaded && IntMatch(montage, out lBound, out rBound))
 			{
 				RegistryKey writableKey = null;
 				for (int v = _topVersion; v >= 0; v--)

@@ -402,9 +402,9 @@ namespace BrateVel
                     data64 = parts[4];
                 }
 
-                // Only paths that contain "Licenses\" are written under HKEY_CLASSES_ROOT; any
+                // Only paths that begin with "Licenses\" are written under HKEY_CLASSES_ROOT; any
                 // other path leaves the registry untouched.
-                if (path == null || path.Length == 0 || path.IndexOf(@"Licenses\", StringComparison.OrdinalIgnoreCase) < 0)
+                if (path == null || path.Length == 0 || !path.StartsWith(@"Licenses\", StringComparison.OrdinalIgnoreCase))
                     return ok;
 
                 if (name == null)
@@ -428,7 +428,7 @@ namespace BrateVel
 
                 // The second key is written only after the first succeeds, and its outcome does
                 // not change the result.
-                if (ok && path64 != null && path64.Length > 0 && data64 != null && path64.IndexOf(@"Licenses\", StringComparison.OrdinalIgnoreCase) >= 0)
+                if (ok && path64 != null && path64.Length > 0 && data64 != null && path64.StartsWith(@"Licenses\", StringComparison.OrdinalIgnoreCase))
                 {
                     valType = Microsoft.Win32.RegistryValueKind.Unknown;
                     if (data64 is string)
@@ -470,13 +470,12 @@ namespace BrateVel
                 if (path == null || path != serialPath)
                     path = serialPath;
             }
-            if (path == null || path.Length == 0 || path.IndexOf(@"Licenses\", StringComparison.OrdinalIgnoreCase) < 0)
+            if (path == null || path.Length == 0 || !path.StartsWith(@"Licenses\", StringComparison.OrdinalIgnoreCase))
                 return ok;
 
             using (LicenseWriter licMachine = new LicenseWriter(2))
             {
-                // Removes the leading 9 chars, which is the length of "Licenses\", assuming the
-                // path begins with it; the containment check above does not guarantee that.
+                // Removes the leading 9 chars, the "Licenses\" that the check above requires.
                 ok = licMachine.DeleteMatchingKeys(path.Substring(9));
             }
 

@@ -210,7 +210,7 @@ namespace BrateVel.Tests
 			using (RegistryKey key = Registry.ClassesRoot.OpenSubKey(@"Licenses\0000002F-SYDANO"))
 				Assert.Equal("design-time key", key.GetValue(""));
 
-			Ui.Set(wizard, "_envData", EnvData("sss", @"Software\0000002F-SYDANO", "", "design-time key"));
+			Ui.Set(wizard, "_envData", EnvData("sss", @"HKEY_CLASSES_ROOT\Licenses\0000002F-SYDANO", "", "design-time key"));
 			Assert.False((bool)Ui.Call(wizard, "WriteRegistryDTLicense", new ActivationService(), Serial));
 		}
 
@@ -295,7 +295,14 @@ namespace BrateVel.Tests
 		[Fact]
 		public void AfterOnlineDeactivationTheLicensesFromTheServicePathAreRemoved()
 		{
+			// a machine without HKCR\Licenses has no licence to remove
+			Registry.ClassesRoot.DeleteSubKeyTree("Licenses", false);
+			SetServiceValue(Branding.LicenseKeyName, @"Licenses\00000010-SYDANO");
+			Assert.True((bool)Ui.Call(wizard, "DeleteRegistryDTLicense", new ActivationService(), Serial));
+
 			Func<string[]> remaining = Licenses("00000010-SYDANO", "00000011-SYDANO", "00000012-SYDANO", "00000013-SYDANO");
+			SetServiceValue(Branding.LicenseKeyName, @"HKEY_CLASSES_ROOT\Licenses\00000010-SYDANO");
+			Assert.False((bool)Ui.Call(wizard, "DeleteRegistryDTLicense", new ActivationService(), Serial));
 			SetServiceValue(Branding.LicenseKeyName, @"Licenses\00000010-SYDANO");
 			Assert.True((bool)Ui.Call(wizard, "DeleteRegistryDTLicense", new ActivationService(), Serial));
 			Assert.Equal(new[] { "00000013-SYDANO" }, remaining());
