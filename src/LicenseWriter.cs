@@ -135,6 +135,9 @@ namespace BrateVel
 		{
 			lBound = int.MaxValue;
 			rBound = int.MinValue;
+			// without the Licenses key there is no name to scan
+			if (!IsLoaded)
+				return false;
 			for(int i = 0; i < _keyNames.Length; i++)
 			{	
 				string k = _keyNames[i];
@@ -155,7 +158,7 @@ namespace BrateVel
 		{
 			string[] montage = ModifyKey(keyname);
 			int lBound, rBound;
-			if (IsLoaded && IntMatch(montage, out lBound, out rBound))
+			if (IntMatch(montage, out lBound, out rBound))
 			{
 				// The highest shift is tried first, so the newest matching version wins.
 				for (int v = _topVersion; v >= 0; v--)
@@ -180,7 +183,7 @@ namespace BrateVel
 			bool result = true;
 			string[] montage = ModifyKey(keyname);
 			int lBound, rBound;
-			if (IsLoaded && IntMatch(montage, out lBound, out rBound))
+			if (IntMatch(montage, out lBound, out rBound))
 			{
 				RegistryKey writableKey = null;
 				for (int v = _topVersion; v >= 0; v--)
