@@ -64,7 +64,7 @@ namespace BrateVel
         }
         #endregion private void InitializeComponent()
 
-        private ActivationService _customBuffer = new ActivationService();
+        private ActivationService _activationService = new ActivationService();
         private System.Windows.Forms.Label labText;
 
         public LicensingWizard()
@@ -181,7 +181,7 @@ namespace BrateVel
         {
             // The length check allows 24 or 28 chars; the serial service must also return 0 for
             // the serial to be accepted.
-            bool requirements = (val != null) && (val.Length == NativeActivation.C1SAC_LIC_PK_LEN_2STATE || val.Length == NativeActivation.C1SAC_LIC_PK_LEN_3STATE) && (_customBuffer != null && _customBuffer.CValidateSerialNumber(val, null, null) == 0);
+            bool requirements = (val != null) && (val.Length == NativeActivation.C1SAC_LIC_PK_LEN_2STATE || val.Length == NativeActivation.C1SAC_LIC_PK_LEN_3STATE) && (_activationService != null && _activationService.CValidateSerialNumber(val, null, null) == 0);
 
             if (!requirements)
             {
@@ -227,7 +227,7 @@ namespace BrateVel
                 }
             }
 
-            frmActivationMain activationDlg = new frmActivationMain(_customBuffer, serialNumber, lcid);
+            frmActivationMain activationDlg = new frmActivationMain(_activationService, serialNumber, lcid);
 
             activationDlg.ShowDialog();
 
@@ -235,7 +235,7 @@ namespace BrateVel
             // The registry entry is written only when the dialog returns a positive code.
             if (activationDlg.ReturnCode > 0)
             {
-                ok = this.WriteRegistryDTLicense(_customBuffer, serialNumber);
+                ok = this.WriteRegistryDTLicense(_activationService, serialNumber);
                 if (!ok)
                 {
                     MessageBox.Show("The Activation was successful, but the attempt\nto add a design time license to your machine failed.",
@@ -262,12 +262,12 @@ namespace BrateVel
                 if (parts.Length > 3)
                     _envData = parts[3];
             }
-            if (serialNumber == null && _customBuffer != null)
+            if (serialNumber == null && _activationService != null)
             {
-                serialNumber = _customBuffer.CForSerialNumber();
+                serialNumber = _activationService.CForSerialNumber();
             }
 
-            frmDeactivate deactivateDlg = new frmDeactivate(_customBuffer, serialNumber);
+            frmDeactivate deactivateDlg = new frmDeactivate(_activationService, serialNumber);
 
             deactivateDlg.ShowDialog();
 
@@ -276,9 +276,9 @@ namespace BrateVel
             {
                 // CDispose runs before the serial is read back from the dialog and used to build
                 // the license path.
-                _customBuffer.CDispose();
+                _activationService.CDispose();
                 serialNumber = deactivateDlg.GetSerialNumber();
-                ok = this.DeleteRegistryDTLicense(_customBuffer, serialNumber);
+                ok = this.DeleteRegistryDTLicense(_activationService, serialNumber);
                 if (!ok)
                 {
                     MessageBox.Show("The Deactivation was successful, but the attempt\nto remove the design time license from your machine failed.",
@@ -380,7 +380,7 @@ namespace BrateVel
         // --- parts[3]	string	(for Win32 platform editions only) path for 64-bit edition
         // --- parts[4]	string	String data OR
         //				byte[]	Binary data
-        private bool WriteRegistryDTLicense(ActivationService customBuffer, string serialNumber)
+        private bool WriteRegistryDTLicense(ActivationService activationService, string serialNumber)
         {
             bool ok = false;
 
@@ -450,7 +450,7 @@ namespace BrateVel
 
         // encoding
         // parts[0]		string	path
-        private bool DeleteRegistryDTLicense(ActivationService customBuffer, string serialNumber)
+        private bool DeleteRegistryDTLicense(ActivationService activationService, string serialNumber)
         {
             bool ok = false;
 
@@ -464,7 +464,7 @@ namespace BrateVel
 
             // A path from the serial service takes priority over the one passed in the environment
             // data.
-            string serialPath = customBuffer.GetLicensePath(serialNumber);
+            string serialPath = activationService.GetLicensePath(serialNumber);
             if (serialPath != null)
             {
                 if (path == null || path != serialPath)

@@ -39,7 +39,7 @@ namespace BrateVel
 		private string emailAuthNumber = string.Empty;
 		private string activationCode = string.Empty;
 
-		private ActivationService moClientFunctions;
+		private ActivationService activationService;
 
 		private System.Windows.Forms.TabControl tabControl;
 		private System.Windows.Forms.TabPage TabWelcome;
@@ -204,7 +204,7 @@ namespace BrateVel
 				radioActivate.Enabled = false;
 				radioTry.Checked = true;
 			}
-			moClientFunctions = licensing;
+			activationService = licensing;
 		}
 
 		protected override void Dispose( bool disposing )
@@ -1548,9 +1548,9 @@ namespace BrateVel
 					radioActivateByPhone.Checked = true;
 					break;
 				case 3:
-					if (null != moClientFunctions)
+					if (null != activationService)
 					{
-						authNumber = moClientFunctions.GetAuthorizationNumber();
+						authNumber = activationService.GetAuthorizationNumber();
 						textBoxAuthNumber.Text = "";
 						if (null != authNumber)
 						{
@@ -1566,9 +1566,9 @@ namespace BrateVel
 					radioActivateDifferent.Checked = true;
 					break;
 				case 5:
-					if (null != moClientFunctions)
+					if (null != activationService)
 					{
-						authNumber = moClientFunctions.GetAuthorizationNumber();
+						authNumber = activationService.GetAuthorizationNumber();
 						textBoxAuthNumberWebSite.Text = "";
 						if (null != authNumber)
 						{
@@ -1580,9 +1580,9 @@ namespace BrateVel
 					}
 					break;
 				case 6:
-					if (null != moClientFunctions)
+					if (null != activationService)
 					{
-						authNumber = moClientFunctions.GetAuthorizationNumber();
+						authNumber = activationService.GetAuthorizationNumber();
 						textBoxAuthNumberEmail.Text = "";
 						if (null != authNumber)
 						{
@@ -1745,7 +1745,7 @@ namespace BrateVel
 
 		private void TryOnline()
 		{
-			if (-1 == moClientFunctions.CheckAuthorization(productKey, "", ""))
+			if (-1 == activationService.CheckAuthorization(productKey, "", ""))
 			{
 				MessageBox.Show(this, Branding.InvalidSerialManualMessage, Branding.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				dialogStepHistory = 1;
@@ -1791,14 +1791,14 @@ namespace BrateVel
 			}
 			if (StepHasChoice)
 			{
-				if (null == moClientFunctions)
+				if (null == activationService)
 				{
 					Close();
 					return;
 				}
 				if (StepIsProductKeyValid)
 				{
-					int returnCode = moClientFunctions.CheckAuthorization(productKey, 
+					int returnCode = activationService.CheckAuthorization(productKey, 
 																		  (StepHasEmailAuthNumber ? emailAuthNumber : authNumber), 
 																		  activationCode);
 					if (1 == returnCode)
@@ -1839,7 +1839,7 @@ namespace BrateVel
 					uint retSt;
 					try
 					{
-						retSt = moClientFunctions.GetResponseStatus(productKey);
+						retSt = activationService.GetResponseStatus(productKey);
 					}
 					catch
 					{
@@ -1946,7 +1946,7 @@ namespace BrateVel
 		{
 			try
 			{
-				RegistryKey rk = Registry.LocalMachine.OpenSubKey(moClientFunctions.GetRegistryKeyPath(), true);
+				RegistryKey rk = Registry.LocalMachine.OpenSubKey(activationService.GetRegistryKeyPath(), true);
 				if (rk != null) 
 				{ 
 					if (openTrialNowChecked) 
