@@ -178,9 +178,9 @@ namespace BrateVel
 		public frmActivationMain()
 		{
 			// Required for Windows Form Designer support
-			InitializeForm();
+			InitializeComponent();
 			
-			// Add any constructor code after InitializeForm call
+			// Add any constructor code after InitializeComponent call
 			Branding.ReplaceProductTokenInControls(this);
 		}
 
@@ -190,9 +190,9 @@ namespace BrateVel
 			this.numberOfCopiesRemaining = numberOfCopiesRemaining;
 
 			// Required for Windows Form Designer support
-			InitializeForm();
+			InitializeComponent();
 			
-			// Add any constructor code after InitializeForm call
+			// Add any constructor code after InitializeComponent call
 			Branding.SetProductName(licensing.GetProductName(productKey));
 			Branding.ReplaceProductTokenInControls(this);
 
@@ -225,7 +225,7 @@ namespace BrateVel
 		/// Required method for Designer support - do not modify
 		/// the contents of this method with the code editor.
 		/// </summary>
-		private void InitializeForm()
+		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmActivationMain));
 			this.tabControl = new System.Windows.Forms.TabControl();
