@@ -19,7 +19,7 @@ namespace BrateVel
 
 		internal int ReturnCode
 		{
-			get { return portReturnCode; }
+			get { return returnCode; }
 		}
 
 		internal string TheProductKey
@@ -31,7 +31,7 @@ namespace BrateVel
 
 		#region Private Members
 
-		private int portReturnCode;
+		private int returnCode;
 		private int numberOfCopiesRemaining;
 		private string productKey = string.Empty;
 
@@ -146,9 +146,9 @@ namespace BrateVel
 		private System.Windows.Forms.Label labelRightLeft;
 		private System.Windows.Forms.Label labelLeftRight;
 
-		private int dialogStepHistory;
-		private int goNext = -1;
-		private int whatsCheckedInStep = -1;
+		private int currentStep;
+		private int previousStep = -1;
+		private int nextStep = -1;
 
 		private bool StepHasEmailAuthNumber = false;
 		private bool StepIsProductKeyValid = false;
@@ -1475,7 +1475,7 @@ namespace BrateVel
 		{
 			base.OnLoad(e);
 
-			portReturnCode = 0;
+			returnCode = 0;
 			Text = Text + " (" + GetType().Assembly.FullName.Split(new char[] {'=', ','})[2] + ")";
 			tabControl.Height += 24;
 			tabControl.Top = -24;
@@ -1506,7 +1506,7 @@ namespace BrateVel
 				                                                             : Branding.TrialDaysRemainingFormat, numberOfCopiesRemaining.ToString());
 			}
 
-			dialogStepHistory = 0;
+			currentStep = 0;
 
 			labelProductKey.Visible = true;
 			openTrialNowChecked = radioTry.Checked;
@@ -1536,7 +1536,7 @@ namespace BrateVel
 			if (stopEvents)
 				return;
 			stopEvents = true;
-			switch (dialogStepHistory)
+			switch (currentStep)
 			{
 				case 0:
 					bool openTrialNow = radioTry.Enabled && (openTrialNowChecked || radioTry.Checked);
@@ -1594,7 +1594,7 @@ namespace BrateVel
 					}
 					break;
 			}
-			tabControl.SelectedIndex = dialogStepHistory;
+			tabControl.SelectedIndex = currentStep;
 			stopEvents = false;
 			ManageStepsToDo();
 		}
@@ -1603,39 +1603,39 @@ namespace BrateVel
 		{
 			if(stopEvents == true) return;
 
-			whatsCheckedInStep = -1;
-			goNext = -1;
+			nextStep = -1;
+			previousStep = -1;
 			StepHasChoice = false;
 			StepIsProductKeyValid = false;
 			StepHasEmailAuthNumber = false;
 			StepHasRadioButtonsChoice = false;
-			switch(dialogStepHistory)
+			switch(currentStep)
 			{				
 				case 0: // Starting page ... Open trial now or Activate Now ?
-					goNext = -1;
+					previousStep = -1;
 					if (radioActivate.Checked)
-						whatsCheckedInStep = 1;
+						nextStep = 1;
 					else
 						StepHasRadioButtonsChoice = true;
 					break;
 
 				case 1: // Activation page ... serial number and activation method
-					goNext = 0;
+					previousStep = 0;
 					string key = ProductKey();
 					if (key != null && key.Length != 0)
 						StepHasChoice = true;
 					break;
 
 				case 2: // Could not get on the web ... try later ? or by phone ?
-					goNext = 1;
+					previousStep = 1;
 					if (radioActivateByPhone.Checked)
-						whatsCheckedInStep = 3;
+						nextStep = 3;
 					else
 						StepHasRadioButtonsChoice = true;
 					break;
 
 				case 3: // Phone activation
-					goNext = 1;
+					previousStep = 1;
 					string phoneCode = textBoxActivationCode.Text.Trim();
 					if (phoneCode != null && phoneCode.Length != 0 && phoneCode != Branding.ActivationCodeText)
 					{
@@ -1645,15 +1645,15 @@ namespace BrateVel
 					break;
 					
 				case 4: // Serial number already activated too many times
-					goNext = 1;
+					previousStep = 1;
 					if(radioActivateDifferent.Checked)
-						whatsCheckedInStep = 1;
+						nextStep = 1;
 					else
 						StepHasRadioButtonsChoice = true;
 					break;
 
 				case 5: // Web site activation
-					goNext = 1;
+					previousStep = 1;
 					string webCode = textBoxActivationCodeWebSite.Text.Trim();
 					if (webCode != null && webCode.Length != 0 && webCode != Branding.ActivationCodeText)
 					{
@@ -1663,7 +1663,7 @@ namespace BrateVel
 					break;
 
 				case 6: // Email activation
-					goNext = 1;
+					previousStep = 1;
 					string emailCode = textBoxActivationCodeEmail.Text.Trim();
 					string emailAuth = textBoxAuthNumberEmailOriginal.Text.Trim();
 					if (emailCode != null && emailCode.Length != 0 && emailCode != Branding.ActivationCodeText &&
@@ -1677,13 +1677,13 @@ namespace BrateVel
 			}			
 
 			if(StepHasChoice == true || StepHasRadioButtonsChoice == true)
-				whatsCheckedInStep = 0;
+				nextStep = 0;
 
 			// the next button is Enabled only if a validation has been made
-			btnNext.Enabled = (whatsCheckedInStep != -1);
+			btnNext.Enabled = (nextStep != -1);
 
 			// the back button is enabled if there is a previous step
-			btnBack.Enabled = (goNext != -1);
+			btnBack.Enabled = (previousStep != -1);
 		}
 
 		private void radioActivation_CheckedChanged(Object sender, EventArgs e)
@@ -1736,10 +1736,10 @@ namespace BrateVel
 
 		private void btnBack_Click(Object sender, EventArgs e)
 		{
-			if (goNext == -1)
+			if (previousStep == -1)
 				return;
 
-			dialogStepHistory = goNext;
+			currentStep = previousStep;
 			ShowStep();
 		}
 
@@ -1748,19 +1748,19 @@ namespace BrateVel
 			if (-1 == activationService.CheckAuthorization(productKey, "", ""))
 			{
 				MessageBox.Show(this, Branding.InvalidSerialManualMessage, Branding.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-				dialogStepHistory = 1;
+				currentStep = 1;
 			}
 			else if (radioOptPhone.Checked)
 			{
-				dialogStepHistory = 3;
+				currentStep = 3;
 			}
 			else if (radioOptWebsite.Checked)
 			{
-				dialogStepHistory = 5; 
+				currentStep = 5; 
 			}
 			else if (radioOptEmail.Checked)
 			{
-				dialogStepHistory = 6; 
+				currentStep = 6; 
 			}
 			ShowStep();
 		}
@@ -1783,7 +1783,7 @@ namespace BrateVel
 
 		private void btnNext_Click(object sender, EventArgs ev)
 		{
-			portReturnCode = 0;
+			returnCode = 0;
 			if (StepHasRadioButtonsChoice)
 			{
 				Close();
@@ -1798,24 +1798,24 @@ namespace BrateVel
 				}
 				if (StepIsProductKeyValid)
 				{
-					int returnCode = activationService.CheckAuthorization(productKey, 
-																		  (StepHasEmailAuthNumber ? emailAuthNumber : authNumber), 
-																		  activationCode);
-					if (1 == returnCode)
+					int authorization = activationService.CheckAuthorization(productKey, 
+																		     (StepHasEmailAuthNumber ? emailAuthNumber : authNumber), 
+																		     activationCode);
+					if (1 == authorization)
 					{
-						SaveUserPrefs();
-						portReturnCode = 1;
+						ShowActivationSuccess();
+						returnCode = 1;
 						Close();
 						return;
 					}
-					else if (-1 == returnCode)
+					else if (-1 == authorization)
 					{
 						MessageBox.Show(this,
 										Branding.InvalidActivationCodeMessage,
 										Branding.ProductTitle,
 										MessageBoxButtons.OK, MessageBoxIcon.Error);
-						whatsCheckedInStep = 1;
-						portReturnCode = 0;
+						nextStep = 1;
+						returnCode = 0;
 					}
 					else
 					{
@@ -1823,8 +1823,8 @@ namespace BrateVel
 										Branding.WrongConfiguration,
 										Branding.ProductTitle,
 										MessageBoxButtons.OK, MessageBoxIcon.Error);
-						whatsCheckedInStep = -1;
-						portReturnCode = 0;
+						nextStep = -1;
+						returnCode = 0;
 					}
 				}
 				else
@@ -1836,67 +1836,67 @@ namespace BrateVel
 					}
 					Cursor.Current = Cursors.WaitCursor;
 
-					uint retSt;
+					uint status;
 					try
 					{
-						retSt = activationService.GetResponseStatus(productKey);
+						status = activationService.GetResponseStatus(productKey);
 					}
 					catch
 					{
-						retSt = 6;
+						status = 6;
 					}
 					finally
 					{
 						Cursor.Current = Cursors.Default;
 					}
-					switch(MapActivationResult(retSt))
+					switch(MapActivationResult(status))
 					{
 						case ActivationResult.ActivationSuccess:
 						case ActivationResult.TrialSuccess:
-							SaveUserPrefs();
-							portReturnCode = 1;
+							ShowActivationSuccess();
+							returnCode = 1;
 							Close();
 							return;
 						case ActivationResult.ActivationLimitReached:
-							whatsCheckedInStep	= 4;
-							portReturnCode	= -1;
+							nextStep	= 4;
+							returnCode	= -1;
 							break;
 						case ActivationResult.NoConnection:
-							whatsCheckedInStep	= 2;
-							portReturnCode	= 0;
+							nextStep	= 2;
+							returnCode	= 0;
 							break;
 						case ActivationResult.BaseServerError:
-							whatsCheckedInStep	= dialogStepHistory;
+							nextStep	= currentStep;
 							MessageBox.Show(this, 
-								String.Format(Branding.ServerRetryFormat, retSt.ToString("X")),
+								String.Format(Branding.ServerRetryFormat, status.ToString("X")),
 								Branding.ProductTitle,
 								MessageBoxButtons.OK, MessageBoxIcon.Error);
-							portReturnCode	= 0;
+							returnCode	= 0;
 							break;
 						case ActivationResult.NoSerialNumberMatch:
-							whatsCheckedInStep	= dialogStepHistory;
+							nextStep	= currentStep;
 							MessageBox.Show(this,
 								Branding.InvalidActivationCodeMessage,
 								Branding.ProductTitle,
 								MessageBoxButtons.OK, MessageBoxIcon.Error);
-							portReturnCode	= 0;
+							returnCode	= 0;
 							break;
 						default:
-							whatsCheckedInStep	= dialogStepHistory;
+							nextStep	= currentStep;
 							MessageBox.Show(this, 
-								String.Format(Branding.ActivationErrorFormat, retSt.ToString("X")),
+								String.Format(Branding.ActivationErrorFormat, status.ToString("X")),
 								Branding.ProductTitle,
 								MessageBoxButtons.OK, MessageBoxIcon.Error);
-							portReturnCode	= 0;
+							returnCode	= 0;
 							break;
 					}
 				}
 			}
-			if (whatsCheckedInStep == -1)
+			if (nextStep == -1)
 			{
 				return;
 			}
-			dialogStepHistory = whatsCheckedInStep;
+			currentStep = nextStep;
 			ShowStep();
 		}
 
@@ -1964,7 +1964,7 @@ namespace BrateVel
 			}
 		}
 
-		private void SaveUserPrefs()
+		private void ShowActivationSuccess()
 		{
 			frmActivationSuccess frmSuccess = new frmActivationSuccess();
 			frmSuccess.ShowDialog(this);
@@ -2021,7 +2021,7 @@ namespace BrateVel
 
 		private void tabControl_Click(object sender, EventArgs e)
 		{
-			dialogStepHistory = 1;
+			currentStep = 1;
 			ShowStep();
 		}
 		#endregion Control Events
