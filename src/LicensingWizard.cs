@@ -49,7 +49,7 @@ namespace BrateVel
             this.labText.Text = "label1";
             this.labText.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // Driver
+            // LicensingWizard
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -57,12 +57,12 @@ namespace BrateVel
             this.Controls.Add(this.labText);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "Driver";
+            this.Name = "LicensingWizard";
             this.Text = "VelteNor Licensing Wizard";
-            this.Load += new System.EventHandler(this.Driver_Load);
+            this.Load += new System.EventHandler(this.LicensingWizard_Load);
             this.ResumeLayout(false);
         }
-        #endregion private void InitializeComponent()
+        #endregion
 
         private ActivationService _activationService = new ActivationService();
         private System.Windows.Forms.Label labText;
@@ -82,16 +82,14 @@ namespace BrateVel
         /// <summary>
         /// Dialog procedure for the wizard
         /// </summary>
-        private void Driver_Load(object sender, EventArgs e)
+        private void LicensingWizard_Load(object sender, EventArgs e)
         {
             // The full raw command line is parsed here, so parts[0] is the executable path and the
             // verb is parts[1].
-            string args = Environment.CommandLine;
-            string[] parts = this.Parse(args);
+            string[] parts = this.Parse(Environment.CommandLine);
             if (parts.Length > 1)
             {
-                string firstArg;
-                switch (firstArg = parts[1])
+                switch (parts[1])
                 {
                     // Both cases of each verb are accepted; any other verb falls through and only
                     // the notice is shown.
@@ -163,18 +161,12 @@ namespace BrateVel
             System.Resources.ResourceManager resMan = new System.Resources.ResourceManager(resName, t.Assembly);
             Image imageLogo = (Image)resMan.GetObject("labelLogo.Image");
             resMan.ReleaseAllResources();
-            resMan = null;
 
             this.Text = this.Text + " (" + t.Assembly.FullName.Split("=,".ToCharArray())[2] + ")";
             this.labText.Image = imageLogo;
 
-            string txt = null;
             this.labText.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-
-            txt = "The SydaNo program is part of the\nVelteNor Licensing Process\nand is not intended to be executed directly.";
-            this.labText.Text = txt;
-
-
+            this.labText.Text = "The SydaNo program is part of the\nVelteNor Licensing Process\nand is not intended to be executed directly.";
         }
 
         private bool isSerial(string val)
@@ -315,7 +307,7 @@ namespace BrateVel
             // The header must be 'v' or 'V' followed by an integer; only version 1 is accepted.
             if (vals[0].Length < 2 || char.ToLower(vals[0][0]) != 'v' || !int.TryParse(vals[0].Substring(1), out ret))
                 return 0;
-            if (ret < 1 || ret > 1)
+            if (ret != 1)
                 return 0;
 
             // parse for version 1
@@ -466,10 +458,7 @@ namespace BrateVel
             // data.
             string serialPath = activationService.GetLicensePath(serialNumber);
             if (serialPath != null)
-            {
-                if (path == null || path != serialPath)
-                    path = serialPath;
-            }
+                path = serialPath;
             if (path == null || path.Length == 0 || !path.StartsWith(@"Licenses\", StringComparison.OrdinalIgnoreCase))
                 return ok;
 
