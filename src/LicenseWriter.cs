@@ -54,7 +54,7 @@ namespace BrateVel
 
 		private void EnumKeys()
 		{
-			// IntMatch scans the names in order; Windows lists them sorted, Mono's registry does not.
+			// FindMatchRange scans the names in order; Windows lists them sorted, Mono's registry does not.
 			if (_topKey != null)
 			{
 				_keyNames = _topKey.GetSubKeyNames();	
@@ -116,14 +116,14 @@ namespace BrateVel
 			Close();
 		}
 
-		private string[] ModifyKey(string keyname)
+		private string[] ShiftedKeyNames(string keyname)
 		{
 			// Index v holds the name shifted by v, so the last entry has the highest prefix.
-			string[] montage = new string[_topVersion + 1];
-			montage[0] = keyname;
+			string[] shiftedNames = new string[_topVersion + 1];
+			shiftedNames[0] = keyname;
 			for (int v = 1; v <= _topVersion; v++)
-				montage[v] = ShiftHexPrefix(keyname, v);
-			return montage;
+				shiftedNames[v] = ShiftHexPrefix(keyname, v);
+			return shiftedNames;
 		}
 
 		/// <summary>
@@ -131,7 +131,7 @@ namespace BrateVel
 		/// at or above the highest shift, or at the end. The method returns false only if no name
 		/// reaches the unshifted one.
 		/// </summary>
-		private bool IntMatch(string[] montage, out int lBound, out int rBound)
+		private bool FindMatchRange(string[] shiftedNames, out int lBound, out int rBound)
 		{
 			lBound = int.MaxValue;
 			rBound = int.MinValue;
@@ -143,12 +143,12 @@ namespace BrateVel
 				string k = _keyNames[i];
 				if (lBound > i)
 				{
-					if (string.Compare(k, montage[0], StringComparison.OrdinalIgnoreCase) < 0)
+					if (string.Compare(k, shiftedNames[0], StringComparison.OrdinalIgnoreCase) < 0)
 						continue;
 					lBound = i;
 				}
 				rBound = i;
-				if (string.Compare(k, montage[_topVersion], StringComparison.OrdinalIgnoreCase) >= 0)
+				if (string.Compare(k, shiftedNames[_topVersion], StringComparison.OrdinalIgnoreCase) >= 0)
 					break;
 			}
 			return (lBound != int.MaxValue && rBound != int.MinValue);
@@ -156,21 +156,20 @@ namespace BrateVel
 		
 		public RegistryKey OpenMatchingKey(string keyname)
 		{
-			string[] montage = ModifyKey(keyname);
+			string[] shiftedNames = ShiftedKeyNames(keyname);
 			int lBound, rBound;
-			if (IntMatch(montage, out lBound, out rBound))
+			if (FindMatchRange(shiftedNames, out lBound, out rBound))
 			{
 				// The highest shift is tried first, so the newest matching version wins.
 				for (int v = _topVersion; v >= 0; v--)
 				{
-					string v_s = montage[v];
+					string shiftedName = shiftedNames[v];
 					for (int i = rBound; i >= lBound; i--)
 					{
 						string k = _keyNames[i];
-						if (string.Compare(v_s, k, StringComparison.OrdinalIgnoreCase) == 0)
+						if (string.Compare(shiftedName, k, StringComparison.OrdinalIgnoreCase) == 0)
 						{
-							RegistryKey key = _topKey.OpenSubKey(v_s);
-							return key;
+							return _topKey.OpenSubKey(shiftedName);
 						}
 					}
 				}
@@ -181,18 +180,18 @@ namespace BrateVel
 		public bool DeleteMatchingKeys(string keyname)
 		{
 			bool result = true;
-			string[] montage = ModifyKey(keyname);
+			string[] shiftedNames = ShiftedKeyNames(keyname);
 			int lBound, rBound;
-			if (IntMatch(montage, out lBound, out rBound))
+			if (FindMatchRange(shiftedNames, out lBound, out rBound))
 			{
 				RegistryKey writableKey = null;
 				for (int v = _topVersion; v >= 0; v--)
 				{
-					string v_s = montage[v];
+					string shiftedName = shiftedNames[v];
 					for (int i = rBound; i >= lBound; i--)
 					{
 						string key = _keyNames[i];
-						if (string.Compare(v_s, key, StringComparison.OrdinalIgnoreCase) == 0)
+						if (string.Compare(shiftedName, key, StringComparison.OrdinalIgnoreCase) == 0)
 						{
 							// The writable Licenses key is opened only on the first match. If it
 							// cannot be opened, the method returns false at once.
