@@ -47,8 +47,7 @@ namespace BrateVel
 
 		internal static void ApplyProductNameInPlace( ref string s )
 		{
-			string s2 = ReplaceProductName( s );
-			s = s2;
+			s = ReplaceProductName( s );
 		}
 
 		/// <summary>
@@ -128,6 +127,6 @@ namespace BrateVel
 		/// frmDeactivate replaces {SerialNumber} and {AuthorizationNumber} in this page. It becomes
 		/// empty if the resource lookup throws.
 		/// </summary>
-		public static readonly string DeactivationHtml = ReplaceProductName(ResourceStrings.GetString2("DeactivationHTML"));
+		public static readonly string DeactivationHtml = ReplaceProductName(ResourceStrings.GetString("DeactivationHTML"));
 	}
 }

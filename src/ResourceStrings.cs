@@ -27,7 +27,7 @@ namespace BrateVel
 		public static System.Resources.ResourceManager GetResourceManager()
 		{
 			// The manager is created on first use and reused afterwards.
-			if((resourceMan == null)) 
+			if (resourceMan == null)
 			{
 				resourceMan = CreateResourceManager();
 			}
@@ -37,7 +37,7 @@ namespace BrateVel
 		/// <summary>
 		/// Returns the translated resource string
 		/// </summary>
-		public static string GetString2( string s )
+		public static string GetString( string s )
 		{
 			// A missing name makes GetString return null rather than empty. Only exceptions map to
 			// an empty string.
