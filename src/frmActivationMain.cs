@@ -1974,7 +1974,7 @@ namespace BrateVel
 		#region Key Events
 		private void textBoxPK_KeyPress(Object sender, KeyPressEventArgs ev)
 		{
-			// A key is valid if and only iff it is :
+			// A key is valid if and only if it is:
 			// - a digit 0 - 9
 			// - uppercase or lowercase letters
 			// - a dash
