@@ -396,7 +396,7 @@ namespace BrateVel
 
                 // Only paths that begin with "Licenses\" are written under HKEY_CLASSES_ROOT; any
                 // other path leaves the registry untouched.
-                if (path == null || path.Length == 0 || !path.StartsWith(@"Licenses\", StringComparison.OrdinalIgnoreCase))
+                if (!IsLicensesPath(path))
                     return ok;
 
                 if (name == null)
@@ -420,7 +420,7 @@ namespace BrateVel
 
                 // The second key is written only after the first succeeds, and its outcome does
                 // not change the result.
-                if (ok && path64 != null && path64.Length > 0 && data64 != null && path64.StartsWith(@"Licenses\", StringComparison.OrdinalIgnoreCase))
+                if (ok && data64 != null && IsLicensesPath(path64))
                 {
                     valType = Microsoft.Win32.RegistryValueKind.Unknown;
                     if (data64 is string)
@@ -438,6 +438,13 @@ namespace BrateVel
             }
 
             return ok;
+        }
+
+        // a design-time licence path lies inside HKEY_CLASSES_ROOT\Licenses, as the removal's
+        // Substring(9) assumes
+        private static bool IsLicensesPath(string path)
+        {
+            return path != null && path.StartsWith(@"Licenses\", StringComparison.OrdinalIgnoreCase);
         }
 
         // encoding
@@ -459,7 +466,7 @@ namespace BrateVel
             string serialPath = activationService.GetLicensePath(serialNumber);
             if (serialPath != null)
                 path = serialPath;
-            if (path == null || path.Length == 0 || !path.StartsWith(@"Licenses\", StringComparison.OrdinalIgnoreCase))
+            if (!IsLicensesPath(path))
                 return ok;
 
             using (LicenseWriter licMachine = new LicenseWriter(2))
